@@ -65,7 +65,7 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Tests
         }
 
         [Fact]
-        public void UncommittedRowsAreSeenInTheTransactionAndThroughAnOuterModelOnly()
+        public void UncommittedRowsAreSeenInTheTransactionAndThroughItsOuterModelUntilItIsDisposed()
         {
             var parameters = new Dictionary<string, object> { ["id"] = "9" };
             using (var transaction = new Transaction())
