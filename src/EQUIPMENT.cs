@@ -42,16 +42,16 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Business
         /// </summary>
         public List<EQUIPMENT> FillCollection(string whereSQLString, Dictionary<string, object> Parameters = null)
         {
-            var rlt = new List<EQUIPMENT>();
+            var result = new List<EQUIPMENT>();
             var dt = FillDataTable(whereSQLString, Parameters);
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 using (var item = new EQUIPMENT(dr, this))
                 {
-                    rlt.Add(item);
+                    result.Add(item);
                 }
             }
-            return rlt;
+            return result;
         }
 
     }

@@ -42,16 +42,16 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Business
         /// </summary>
         public List<IMAGE> FillCollection(string whereSQLString, Dictionary<string, object> Parameters = null)
         {
-            var rlt = new List<IMAGE>();
+            var result = new List<IMAGE>();
             var dt = FillDataTable(whereSQLString, Parameters);
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 using (var item = new IMAGE(dr, this))
                 {
-                    rlt.Add(item);
+                    result.Add(item);
                 }
             }
-            return rlt;
+            return result;
         }
 
     }

@@ -42,16 +42,16 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Business
         /// </summary>
         public List<PROBLEM> FillCollection(string whereSQLString, Dictionary<string, object> Parameters = null)
         {
-            var rlt = new List<PROBLEM>();
+            var result = new List<PROBLEM>();
             var dt = FillDataTable(whereSQLString, Parameters);
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 using (var item = new PROBLEM(dr, this))
                 {
-                    rlt.Add(item);
+                    result.Add(item);
                 }
             }
-            return rlt;
+            return result;
         }
 
     }

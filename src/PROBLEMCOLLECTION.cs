@@ -43,16 +43,16 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Business
         /// </summary>
         public List<PROBLEMCOLLECTION> FillCollection(string whereSQLString, Dictionary<string, object> Parameters = null)
         {
-            var rlt = new List<PROBLEMCOLLECTION>();
+            var result = new List<PROBLEMCOLLECTION>();
             var dt = FillDataTable(whereSQLString, Parameters);
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 using (var item = new PROBLEMCOLLECTION(dr, this))
                 {
-                    rlt.Add(item);
+                    result.Add(item);
                 }
             }
-            return rlt;
+            return result;
         }
 
     }

@@ -43,16 +43,16 @@ namespace SuperMap.RealEstate.MainTenance.Storage.Business
         /// </summary>
         public List<PROINST> FillCollection(string whereSQLString, Dictionary<string, object> Parameters = null)
         {
-            var rlt = new List<PROINST>();
+            var result = new List<PROINST>();
             var dt = FillDataTable(whereSQLString, Parameters);
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 using (var item = new PROINST(dr, this))
                 {
-                    rlt.Add(item);
+                    result.Add(item);
                 }
             }
-            return rlt;
+            return result;
         }
 
     }
